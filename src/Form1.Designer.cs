@@ -103,6 +103,7 @@ namespace Launcher
             this.button＿Close.TabIndex = 6;
             this.button＿Close.Text = "閉じる";
             this.button＿Close.UseVisualStyleBackColor = true;
+            this.button＿Close.Click += new System.EventHandler(this.button＿Close_Click);
             // 
             // Form1
             // 

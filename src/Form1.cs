@@ -156,5 +156,17 @@ namespace Launcher
                 MessageBox.Show(err.Message);
             }
         }
+
+        private void button＿Close_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.Close();
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show(err.Message);
+            }
+        }
     }
 }

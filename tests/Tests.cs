@@ -60,6 +60,13 @@ namespace Launcher
             {
                 return Click(Open("<url>" + m_Probe + "</url>", true), "button_URL") == m_Probe;
             });
+            Test("閉じる closes the form", () =>
+            {
+                Form form = Open("", true);
+                ((Button)form.Controls["button＿Close"]).PerformClick();
+                return form.IsDisposed;
+            });
+
             // 失敗したとき
             Test("no config.xml: a message, the title stays, 説明書 shows a message", () =>
             {
