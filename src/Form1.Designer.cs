@@ -55,6 +55,7 @@ namespace Launcher
             this.button_Launch.TabIndex = 1;
             this.button_Launch.Text = "起動";
             this.button_Launch.UseVisualStyleBackColor = true;
+            this.button_Launch.Click += new System.EventHandler(this.button_Launch_Click);
             // 
             // button_Manual
             // 

@@ -13,6 +13,7 @@ namespace Launcher
         public Form1()
         {
             InitializeComponent();
+            m_LaunchPath = "";
             m_ManualPath = "";
             m_ReadmePath = "";
             m_URL = "";
@@ -42,7 +43,7 @@ namespace Launcher
             // With no resolver, DTDs and external entities named in config.xml are not fetched.
             xml.XmlResolver = null;
             // One try covers every setting: if loading or parsing fails, the title stays "Form1"
-            // and all three button targets stay empty.
+            // and all four button targets stay empty.
             try
             {
                 xml.Load(current_path + "launcher/config.xml");
@@ -71,6 +72,17 @@ namespace Launcher
                         {
                             MessageBox.Show(err.Message);
                         }
+                    }
+                }
+
+                // 起動
+                item = (XmlElement)root.SelectSingleNode("launch");
+                m_LaunchPath = "";
+                if (item != null)
+                {
+                    if (item.InnerText != "")
+                    {
+                        m_LaunchPath = current_path + item.InnerText;
                     }
                 }
 
@@ -117,9 +129,22 @@ namespace Launcher
 
         }
 
+        private string m_LaunchPath;
         private string m_ManualPath;
         private string m_ReadmePath;
         private string m_URL;
+
+        private void button_Launch_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Process.Start(m_LaunchPath);
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show(err.Message);
+            }
+        }
 
         private void button_Manual_Click(object sender, EventArgs e)
         {

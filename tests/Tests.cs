@@ -60,6 +60,10 @@ namespace Launcher
             {
                 return Click(Open("<url>" + m_Probe + "</url>", true), "button_URL") == m_Probe;
             });
+            Test("起動 starts the game joined to the folder", () =>
+            {
+                return Click(Open("<launch>probe</launch>", true), "button_Launch") == m_Dir + "probe";
+            });
             Test("閉じる closes the form", () =>
             {
                 Form form = Open("", true);
