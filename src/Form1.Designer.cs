@@ -35,7 +35,7 @@ namespace Launcher
             this.button_readme = new System.Windows.Forms.Button();
             this.button_URL = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
-            this.button＿Close = new System.Windows.Forms.Button();
+            this.button_Close = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -96,22 +96,22 @@ namespace Launcher
             this.label1.TabIndex = 5;
             this.label1.Text = "Launcher made by Jane Doe";
             // 
-            // button＿Close
+            // button_Close
             // 
-            this.button＿Close.Location = new System.Drawing.Point(238, 334);
-            this.button＿Close.Name = "button＿Close";
-            this.button＿Close.Size = new System.Drawing.Size(94, 23);
-            this.button＿Close.TabIndex = 6;
-            this.button＿Close.Text = "閉じる";
-            this.button＿Close.UseVisualStyleBackColor = true;
-            this.button＿Close.Click += new System.EventHandler(this.button＿Close_Click);
+            this.button_Close.Location = new System.Drawing.Point(238, 334);
+            this.button_Close.Name = "button_Close";
+            this.button_Close.Size = new System.Drawing.Size(94, 23);
+            this.button_Close.TabIndex = 6;
+            this.button_Close.Text = "閉じる";
+            this.button_Close.UseVisualStyleBackColor = true;
+            this.button_Close.Click += new System.EventHandler(this.button_Close_Click);
             // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(353, 400);
-            this.Controls.Add(this.button＿Close);
+            this.Controls.Add(this.button_Close);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.button_URL);
             this.Controls.Add(this.button_readme);
@@ -137,7 +137,7 @@ namespace Launcher
         private System.Windows.Forms.Button button_readme;
         private System.Windows.Forms.Button button_URL;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Button button＿Close;
+        private System.Windows.Forms.Button button_Close;
 
     }
 }

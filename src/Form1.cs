@@ -182,7 +182,7 @@ namespace Launcher
             }
         }
 
-        private void button＿Close_Click(object sender, EventArgs e)
+        private void button_Close_Click(object sender, EventArgs e)
         {
             try
             {

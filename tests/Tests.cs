@@ -67,7 +67,7 @@ namespace Launcher
             Test("閉じる closes the form", () =>
             {
                 Form form = Open("", true);
-                ((Button)form.Controls["button＿Close"]).PerformClick();
+                ((Button)form.Controls["button_Close"]).PerformClick();
                 return form.IsDisposed;
             });
 
